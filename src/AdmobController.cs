@@ -1,0 +1,8 @@
+using UnityEngine;
+using GoogleMobileAds.Api;
+
+public class AdmobController : MonoBehaviour
+{
+	
+
+}

@@ -192,11 +192,11 @@ public class GPGManager : MonoBehaviour {
         {
             if (success)
             {
-                Debug.Log("5th achievement Success");
+                Debug.Log("6th achievement Success");
             }
             else
             {
-                Debug.Log("5th achievement Failed");
+                Debug.Log("6th achievement Failed");
             }
         });
     }
@@ -207,11 +207,11 @@ public class GPGManager : MonoBehaviour {
         {
             if (success)
             {
-                Debug.Log("5th achievement Success");
+                Debug.Log("7th achievement Success");
             }
             else
             {
-                Debug.Log("5th achievement Failed");
+                Debug.Log("7th achievement Failed");
             }
         });
     }
@@ -222,11 +222,11 @@ public class GPGManager : MonoBehaviour {
         {
             if (success)
             {
-                Debug.Log("5th achievement Success");
+                Debug.Log("8th achievement Success");
             }
             else
             {
-                Debug.Log("5th achievement Failed");
+                Debug.Log("8th achievement Failed");
             }
         });
     }
@@ -237,11 +237,11 @@ public class GPGManager : MonoBehaviour {
         {
             if (success)
             {
-                Debug.Log("5th achievement Success");
+                Debug.Log("9th achievement Success");
             }
             else
             {
-                Debug.Log("5th achievement Failed");
+                Debug.Log("9th achievement Failed");
             }
         });
     }
@@ -252,11 +252,11 @@ public class GPGManager : MonoBehaviour {
         {
             if (success)
             {
-                Debug.Log("5th achievement Success");
+                Debug.Log("10th achievement Success");
             }
             else
             {
-                Debug.Log("5th achievement Failed");
+                Debug.Log("10th achievement Failed");
             }
         });
     }

@@ -1,8 +1,0 @@
-using UnityEngine;
-using GoogleMobileAds.Api;
-
-public class AdmobController : MonoBehaviour
-{
-	
-
-}

@@ -14,7 +14,13 @@ public static class Program
         Start();
         string line;
         while (!Engine.Quit && (line = Console.ReadLine()) != null)
-            Run(line);
+        {
+            try { Run(line); }
+            catch (Exception)
+            {
+                Console.WriteLine("not understood: " + line);
+            }
+        }
     }
 
     /// <summary>Registers the scenes and plays the first frames: the Loader, then the Stack scene's menu.</summary>

@@ -45,7 +45,7 @@ public class MenuTests : GameTest
             Random.InitState(seed);
             Start(("Skittles", 1), ("Unlocks", 2));
             seen.Add(Get<TheStack>().player.name);
-            Assert.Single(Get<MainMenu>().OurBirds.Where(b => b.activeSelf));
+            Assert.Single(Get<MainMenu>().OurBirds, b => b.activeSelf);
         }
         Assert.Equal(new[] { "Rolly", "Skittles" }, seen.OrderBy(n => n));
     }

@@ -83,9 +83,11 @@ public static class Program
                 Image i => "fill " + i.fillAmount.ToString("F2", CultureInfo.InvariantCulture) + " " + i.color,
                 Animation a => "plays " + (a.Playing ?? "nothing"),
                 Animator a => string.Join(" ", a.flags.Select(f => f.Key + "=" + f.Value)),
+                AudioSource s => s.enabled ? "sound on" : "sound off",
                 _ => null,
             }).Where(p => !string.IsNullOrEmpty(p));
-            Console.WriteLine(g.name + " " + g.transform.position + " " + string.Join(", ", parts));
+            string scale = g.transform.localScale.Equals(Vector3.one) ? "" : " scale " + g.transform.localScale;
+            Console.WriteLine(g.name + " " + g.transform.position + scale + " " + string.Join(", ", parts));
         }
     }
 }

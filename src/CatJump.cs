@@ -21,7 +21,7 @@ public class CatJump : MonoBehaviour {
 			GetComponent<BoxCollider> ().enabled = false;
 		}
 	}
-	public void OnCollsionStay(Collision coll){
+	public void OnCollisionStay(Collision coll){
 		if (coll.gameObject.tag=="Ground") {
 
 			FindObjectOfType<TheStack> ().Jumping ();

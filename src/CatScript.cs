@@ -18,7 +18,7 @@ public class CatScript : MonoBehaviour {
 	
 	void Update () 
 	{
-		if ((!anim.IsPlaying ("Idle"))|| (!anim.IsPlaying ("Jump"))||(!anim.IsPlaying ("Eat"))||(!anim.IsPlaying ("sound"))) 
+		if ((!anim.IsPlaying ("Idle"))&& (!anim.IsPlaying ("Jump"))&&(!anim.IsPlaying ("Eat"))&&(!anim.IsPlaying ("sound"))) 
 		{
 			// The queued clips play one after another after the current clip, in this order.
 			anim.CrossFadeQueued ("Eat");

@@ -35,7 +35,7 @@ public class EyeAnimationWithLerping : MonoBehaviour {
 		{
 			// The blend factor is a small fraction per frame. At 60 fps it is about 0.0017, so the
 			// scale creeps toward (2,2,2).
-			leftEye.localScale = Vector3.Lerp (transform.localScale, NewPositionA, Time.deltaTime * 0.1f);
+			leftEye.localScale = Vector3.Lerp (leftEye.localScale, NewPositionA, Time.deltaTime * 0.1f);
 		}
 	}
 

@@ -89,6 +89,7 @@ public class GPGManager : MonoBehaviour {
                 {
 
                     ((PlayGamesPlatform)Social.Active).SetGravityForPopups(Gravity.BOTTOM);
+                    PlayGamesPlatform.Instance.ShowLeaderboardUI(LeaderboardID);
 
                 }
 
@@ -98,6 +99,7 @@ public class GPGManager : MonoBehaviour {
                     Debug.Log("Login Failed");
                 }
             });
+            return;
         }
 
         

@@ -36,7 +36,7 @@ public class ImageColor : MonoBehaviour
     private void Start()
     {
         RandomColors(); 
-        float lerp = Mathf.Sin(Time.deltaTime * 0.25f);
+        float lerp = Mathf.Sin(Time.time * 0.25f);
         backgroundImage.color = Lerp4(RandomColors(), RandomColors(), RandomColors(), RandomColors(), lerp);
 
 
@@ -76,7 +76,8 @@ public class ImageColor : MonoBehaviour
         if (!PlayerPrefs.HasKey("SelectTheme"))
         {
             PlayerPrefs.SetInt("SelectTheme", 0);
-            Themes[PlayerPrefs.GetInt("SelectTheme")].SetActive(true);
+            if (PlayerPrefs.GetInt("ActiveButtonn") != 1)
+                Themes[PlayerPrefs.GetInt("SelectTheme")].SetActive(true);
         }
 
 
@@ -270,7 +271,7 @@ public class ImageColor : MonoBehaviour
         if (timer <= 0.0f)
         {
             timer = delay;
-            float lerp = Mathf.Sin(Time.deltaTime * 0.25f);
+            float lerp = Mathf.Sin(Time.time * 0.25f);
             backgroundImage.color = Lerp4(RandomColors(), RandomColors(), RandomColors(), RandomColors(), lerp);
         }
     }

@@ -359,6 +359,10 @@ public class MenuTests : GameTest
         Assert.Contains("Score post Success", Log);
         Assert.Contains("leaderboard leaderboard.highscores:", Log);
         Assert.Contains("  42", Log);
+
+        PlayGamesPlatform.Instance.SignOut();
+        Run("click MainMenu.Leaderboard", "wait 0.05");
+        Assert.Equal(2, Log.Split('\n').Count(l => l == "  42"));
     }
 
     [Fact]

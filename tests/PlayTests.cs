@@ -139,6 +139,7 @@ public class PlayTests : GameTest
             Run("wait 1");
         }
         Assert.Equal(new[] { "Eat", "Jump", "Eat", "sound" }, clips);
+        Assert.InRange(cat.anim.Queued, 0, 3);
     }
 
     [Fact]

@@ -1,5 +1,6 @@
-// Stand-in for Google Play Games: signs in the player of this machine and keeps the reported scores
-// and achievement progress, which its leaderboard and achievements views print.
+// Stand-in for Google Play Games: signs in the player of this machine a frame later and keeps the
+// reported scores and achievement progress, which its leaderboard (for a signed-in player) and
+// achievements views print.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,12 +20,13 @@ namespace GooglePlayGames
         public ILocalUser localUser => this;
         public bool authenticated { get; private set; }
 
-        public void Authenticate(Action<bool> callback)
+        /// <summary>Signs in on the next frame, as the service answers later.</summary>
+        public void Authenticate(Action<bool> callback) => Engine.later.Add(() =>
         {
             authenticated = true;
             Debug.Log("[Play Games] signed in as " + Environment.UserName);
             callback(true);
-        }
+        });
 
         public void SignOut() => authenticated = false;
 
@@ -48,6 +50,11 @@ namespace GooglePlayGames
 
         public void ShowLeaderboardUI(string leaderboardId)
         {
+            if (!authenticated)
+            {
+                Debug.Log("[Play Games] leaderboard refused: not signed in");
+                return;
+            }
             Debug.Log("[Play Games] leaderboard " + leaderboardId + ":");
             if (scores.TryGetValue(leaderboardId, out var list))
                 foreach (var s in list.OrderByDescending(s => s)) Debug.Log("  " + s);

@@ -60,6 +60,7 @@ namespace UnityEngine
         readonly Queue<string> queue = new Queue<string>();
         float played;
         public string Playing { get; private set; }
+        public int Queued => queue.Count;
 
         public void CrossFade(string animation, float fadeLength = 0.3f)
         {

@@ -18,6 +18,8 @@ namespace UnityEngine
         static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
         static readonly List<(Object obj, double at)> doomed = new List<(Object, double)>();
         static readonly List<Routine> routines = new List<Routine>();
+        /// <summary>Answers of outside services, given at the start of the next frame.</summary>
+        internal static readonly List<Action> later = new List<Action>();
         static HashSet<(Collider, Collider)> contacts = new HashSet<(Collider, Collider)>();
         internal static string pendingScene;
         internal static readonly HashSet<string> held = new HashSet<string>(), down = new HashSet<string>();
@@ -51,7 +53,7 @@ namespace UnityEngine
         public static void Reset()
         {
             foreach (var g in Live.ToList()) Remove(g);
-            routines.Clear(); doomed.Clear(); contacts.Clear(); held.Clear(); down.Clear(); keys.Clear();
+            routines.Clear(); later.Clear(); doomed.Clear(); contacts.Clear(); held.Clear(); down.Clear(); keys.Clear();
             pendingScene = null; Quit = false; Time.timeScale = 1f; time = realTime = 0; frame = 0;
         }
 
@@ -60,6 +62,7 @@ namespace UnityEngine
             frame++;
             time += Time.deltaTime;
             realTime += FrameTime;
+            foreach (var answer in later.ToList()) { later.Remove(answer); answer(); }
             foreach (var b in Behaviours().Where(b => b.awake && !b.started).ToList())
                 if (!b.destroyed) { b.started = true; Send(b, "Start"); }
             Physics.Step();

@@ -99,6 +99,7 @@ namespace UnityEngine
     {
         public static float timeScale = 1f;
         public static float deltaTime => Engine.FrameTime * timeScale;
+        public static float time => (float)Engine.time;
     }
 
     public enum KeyCode { Space = 32, Escape = 27 }

@@ -226,35 +226,35 @@ public class ImageColor : MonoBehaviour
     public Color32 RandomColors()
     {
         int colorvalue = Random.Range(0, 8);
-        if (colorvalue == (int)0)
+        if (colorvalue == 0)
         {
             newColor = Color.red;
         }
-        else if (colorvalue == (int)1)
+        else if (colorvalue == 1)
         {
             newColor = Color.yellow;
         }
-        else if (colorvalue == (int)2)
+        else if (colorvalue == 2)
         {
             newColor = Color.green;
         }
-        else if (colorvalue == (int)3)
+        else if (colorvalue == 3)
         {
             newColor = Color.gray;
         }
-        else if (colorvalue == (int)4)
+        else if (colorvalue == 4)
         {
             newColor = Color.blue;
         }
-        else if (colorvalue == (int)5)
+        else if (colorvalue == 5)
         {
             newColor = Color.magenta;
         }
-        else if (colorvalue == (int)6)
+        else if (colorvalue == 6)
         {
             newColor = Color.cyan;
         }
-        else if (colorvalue == (int)7)
+        else if (colorvalue == 7)
         {
             newColor = Color.white;
         }

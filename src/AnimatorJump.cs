@@ -11,7 +11,7 @@ public class AnimatorJump : MonoBehaviour
 
     public AudioClip JumpingSound;
     public AudioClip falling;
-    AudioSource audioE;
+    AudioSource audioSource;
 
     int fallState;
     
@@ -19,7 +19,7 @@ public class AnimatorJump : MonoBehaviour
     void Start()
     {
         anim = gameObject.GetComponent<Animation>();
-        audioE = GetComponent<AudioSource>();
+        audioSource = GetComponent<AudioSource>();
         // No jump is possible until the first collision with a Ground-tagged object.
         OnGround = false;
 
@@ -39,7 +39,7 @@ public class AnimatorJump : MonoBehaviour
                 anim.GetComponent<Rigidbody>().velocity = Vector3.up * jumpingVelocity;
                 anim.CrossFade("Flapping", 0.5f);
 
-                audioE.PlayOneShot(JumpingSound, 0.5f);
+                audioSource.PlayOneShot(JumpingSound, 0.5f);
                 StartCoroutine(ResetTriggerJump());
                 OnGround = false;
             }
@@ -48,7 +48,7 @@ public class AnimatorJump : MonoBehaviour
         if(transform.position.y < -1 && fallState == 1)
         {
             fallState = 2;
-            audioE.PlayOneShot(falling, 0.5f);
+            audioSource.PlayOneShot(falling, 0.5f);
             FindObjectOfType<TheStack>().EndGame();
             // The delay lets the fall sound finish on this object's AudioSource.
             Destroy(gameObject, 1.5f);
@@ -58,9 +58,9 @@ public class AnimatorJump : MonoBehaviour
 
 
 
-    private void OnCollisionEnter(Collision colll)
+    private void OnCollisionEnter(Collision coll)
     {
-        if (colll.gameObject.CompareTag("Ground") == true)
+        if (coll.gameObject.CompareTag("Ground") == true)
         {
             OnGround = true;
         }

@@ -10,10 +10,10 @@ public class Jumpp : MonoBehaviour
     bool OnTheGround;
     public AudioClip Scream;
     AudioSource audio;
-    int ab;
+    int fallState;
     private void Start()
     {
-        ab = 1;
+        fallState = 1;
         OnTheGround = true;
         audio = GetComponent<AudioSource>();
     }
@@ -31,9 +31,9 @@ public class Jumpp : MonoBehaviour
             }
 
         }
-        if (transform.position.y < -1f && ab == 1)
+        if (transform.position.y < -1f && fallState == 1)
         {
-            ab = 2;
+            fallState = 2;
             audio.PlayOneShot(Scream, 1f);
             FindObjectOfType<TheStack>().EndGame();
             Destroy(gameObject, 2f);

@@ -209,7 +209,7 @@ public class ImageColor : MonoBehaviour
             if (PlayerPrefs.GetInt("TotalScore") >= 1000)
             {
                 IsThemeTen = true;
-                ThemetenLocked();
+                ThemeTenLocked();
             }
         }
 
@@ -219,7 +219,7 @@ public class ImageColor : MonoBehaviour
         }
         if(PlayerPrefs.GetInt("ActiveThemePanel") >= 1)
         {
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
         }
     }
 
@@ -316,7 +316,7 @@ public class ImageColor : MonoBehaviour
 
     }
 
-    public void TestMethods()
+    public void FindUnlockedThemes()
     {
         unlockedThemes = new GameObject[PlayerPrefs.GetInt("Unlock")];
 
@@ -331,12 +331,12 @@ public class ImageColor : MonoBehaviour
         }
     }
 
-    public void ApproxSignnMethod(int IndexForThat)
+    public void ShowApproxSign(int index)
     {
         for (int q = 0; q < ApproxSignsOnThemes.Length; q++)
         {
             ApproxSignsOnThemes[q].gameObject.SetActive(false);
-            ApproxSignsOnThemes[IndexForThat].gameObject.SetActive(true);
+            ApproxSignsOnThemes[index].gameObject.SetActive(true);
         }
 
     }
@@ -346,7 +346,7 @@ public class ImageColor : MonoBehaviour
         PlayerPrefs.SetInt("ActiveButtonn", 1);
         RemoveAllSelectors();
         SelectorImages[10].SetActive(true);
-        TestMethods();
+        FindUnlockedThemes();
         int randomi = Random.Range(0, unlockedThemes.Length);
         RemoveAllThemes();
         unlockedThemes[randomi].SetActive(true);
@@ -392,7 +392,7 @@ public class ImageColor : MonoBehaviour
             PlayerPrefs.SetInt("Approxi", 1);
             ApproxSign.gameObject.SetActive(true);
 
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
         }
 
     }
@@ -428,7 +428,7 @@ public class ImageColor : MonoBehaviour
             FindObjectOfType<UnlockThemeNotification>().ActiveThemepanel();
             PlayerPrefs.SetInt("Approxi", 1);
             ApproxSign.gameObject.SetActive(true);
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
         }
 
     }
@@ -463,7 +463,7 @@ public class ImageColor : MonoBehaviour
             FindObjectOfType<UnlockThemeNotification>().ActiveThemepanel();
             PlayerPrefs.SetInt("Approxi", 1);
             ApproxSign.gameObject.SetActive(true);
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
         }
     }
     public void SelectThemeSix()
@@ -495,7 +495,7 @@ public class ImageColor : MonoBehaviour
             FindObjectOfType<UnlockThemeNotification>().ActiveThemepanel();
             PlayerPrefs.SetInt("Approxi", 1);
             ApproxSign.gameObject.SetActive(true);
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
         }
     }
 
@@ -528,7 +528,7 @@ public class ImageColor : MonoBehaviour
             FindObjectOfType<UnlockThemeNotification>().ActiveThemepanel();
             PlayerPrefs.SetInt("Approxi", 1);
             ApproxSign.gameObject.SetActive(true);
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
         }
     }
     public void SelectThemeEight()
@@ -560,7 +560,7 @@ public class ImageColor : MonoBehaviour
             FindObjectOfType<UnlockThemeNotification>().ActiveThemepanel();
             PlayerPrefs.SetInt("Approxi", 1);
             ApproxSign.gameObject.SetActive(true);
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
         }
     }
 
@@ -592,7 +592,7 @@ public class ImageColor : MonoBehaviour
             PlayerPrefs.SetInt("Approxi", 1);
             ApproxSign.gameObject.SetActive(true);
 
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
         }
     }
 
@@ -609,7 +609,7 @@ public class ImageColor : MonoBehaviour
             ApproxSignsOnThemes[7].gameObject.SetActive(false);
         }
     }
-    public void ThemetenLocked()
+    public void ThemeTenLocked()
     {
         PlayerPrefs.SetInt("ThemePanel", 9);
 
@@ -624,7 +624,7 @@ public class ImageColor : MonoBehaviour
             FindObjectOfType<UnlockThemeNotification>().ActiveThemepanel();
             PlayerPrefs.SetInt("Approxi", 1);
             ApproxSign.gameObject.SetActive(true);
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActiveThemePanel") - 1);
         }
     }
 }

@@ -247,7 +247,7 @@ public class MainMenu : MonoBehaviour
 
         if (PlayerPrefs.GetInt("ActivePanel") >= 1)
         {
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActivePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActivePanel") - 1);
         }
     }
 
@@ -280,13 +280,13 @@ public class MainMenu : MonoBehaviour
         }
     }
 
-    public void ApproxSignnMethod(int IndexForThat)
+    public void ShowApproxSign(int index)
     {
         for (int i = 0; i < ApproxSignOnBirds.Length; i++)
         {
             ApproxSignOnBirds[i].gameObject.SetActive(false);
 
-            ApproxSignOnBirds[IndexForThat].gameObject.SetActive(true);
+            ApproxSignOnBirds[index].gameObject.SetActive(true);
 
         }
 
@@ -314,7 +314,7 @@ public class MainMenu : MonoBehaviour
         DisableBirdsButton[h].SetActive(false);
         ActiveBirdsButton[h].SetActive(true);
     }
-    public void TestMethod()
+    public void FindUnlockedBirds()
     {
         unlockedBirds = new GameObject[PlayerPrefs.GetInt("Unlocks")];
 
@@ -341,7 +341,7 @@ public class MainMenu : MonoBehaviour
 
         BirdsSelectorImages[10].SetActive(true);
 
-        TestMethod();
+        FindUnlockedBirds();
 
         int j = UnityEngine.Random.Range(0, unlockedBirds.Length);
 
@@ -405,7 +405,7 @@ public class MainMenu : MonoBehaviour
             ApproxSign.gameObject.SetActive(true);
 
 
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActivePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActivePanel") - 1);
         }
     }
 
@@ -446,7 +446,7 @@ public class MainMenu : MonoBehaviour
             PlayerPrefs.SetInt("Approx", 1);
             ApproxSign.gameObject.SetActive(true);
 
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActivePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActivePanel") - 1);
         }
     }
 
@@ -486,7 +486,7 @@ public class MainMenu : MonoBehaviour
             PlayerPrefs.SetInt("Approx", 1);
             ApproxSign.gameObject.SetActive(true);
 
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActivePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActivePanel") - 1);
         }
     }
 
@@ -526,7 +526,7 @@ public class MainMenu : MonoBehaviour
             PlayerPrefs.SetInt("Approx", 1);
             ApproxSign.gameObject.SetActive(true);
 
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActivePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActivePanel") - 1);
         }
     }
 
@@ -566,7 +566,7 @@ public class MainMenu : MonoBehaviour
             PlayerPrefs.SetInt("Approx", 1);
             ApproxSign.gameObject.SetActive(true);
 
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActivePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActivePanel") - 1);
         }
     }
 
@@ -606,7 +606,7 @@ public class MainMenu : MonoBehaviour
             PlayerPrefs.SetInt("Approx", 1);
             ApproxSign.gameObject.SetActive(true);
 
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActivePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActivePanel") - 1);
         }
     }
 
@@ -646,7 +646,7 @@ public class MainMenu : MonoBehaviour
             PlayerPrefs.SetInt("Approx", 1);
             ApproxSign.gameObject.SetActive(true);
 
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActivePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActivePanel") - 1);
         }
     }
 
@@ -685,7 +685,7 @@ public class MainMenu : MonoBehaviour
             PlayerPrefs.SetInt("Approx", 1);
             ApproxSign.gameObject.SetActive(true);
 
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActivePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActivePanel") - 1);
         }
     }
 
@@ -724,7 +724,7 @@ public class MainMenu : MonoBehaviour
             PlayerPrefs.SetInt("Approx", 1);
             ApproxSign.gameObject.SetActive(true);
 
-            ApproxSignnMethod(PlayerPrefs.GetInt("ActivePanel") - 1);
+            ShowApproxSign(PlayerPrefs.GetInt("ActivePanel") - 1);
         }
     }
 
